@@ -1,0 +1,17 @@
+[System.Serializable]
+[System.CodeDom.Compiler.GeneratedCode("xsd", "4.0.30319.33440")]
+[System.Xml.Serialization.XmlType(AnonymousType=true, Namespace="http://www.sie.se/sie5")]
+public enum AccountTypeEntryType {
+    
+    asset,
+    
+    liability,
+    
+    equity,
+    
+    cost,
+    
+    income,
+    
+    statistics,
+}
