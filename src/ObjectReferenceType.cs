@@ -1,0 +1,31 @@
+[System.Serializable]
+[System.CodeDom.Compiler.GeneratedCode("xsd", "4.0.30319.33440")]
+[System.Diagnostics.DebuggerStepThrough]
+[System.ComponentModel.DesignerCategory("code")]
+[System.Xml.Serialization.XmlType(Namespace="http://www.sie.se/sie5")]
+public class ObjectReferenceType {
+    
+    private string dimIdField;
+    
+    private string objectIdField;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string dimId {
+        get {
+            return this.dimIdField;
+        }
+        set {
+            this.dimIdField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string objectId {
+        get {
+            return this.objectIdField;
+        }
+        set {
+            this.objectIdField = value;
+        }
+    }
+}
