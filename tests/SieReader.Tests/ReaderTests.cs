@@ -1,0 +1,115 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Security.Cryptography;
+using System.Security.Cryptography.Xml;
+using System.Xml;
+using SieReader;
+using Xunit;
+
+public class ReaderTests
+{
+    static readonly string Samples = Path.Combine(AppContext.BaseDirectory, "samples");
+
+    static List<string> Import(Reader reader, string file)
+    {
+        List<string> log = new List<string>();
+        reader.SetCallback_Foretag((kundnr, orgnr) => log.Add($"Foretag {kundnr} {orgnr}"));
+        reader.SetCallback_Program((namn, version) => log.Add($"Program {namn} {version}"));
+        reader.SetCallback_NyttKonto((kontonr, benamning) => log.Add($"NyttKonto {kontonr} {benamning}"));
+        reader.SetCallback_NyIb((i, kontonr, balans) => log.Add($"NyIb {i} {kontonr} {balans}"));
+        reader.SetCallback_NyttRes((i, kontonr, balans) => log.Add($"NyttRes {i} {kontonr} {balans}"));
+        reader.SetCallback_SkapaVer((serie, nr, datum, text) => log.Add($"SkapaVer {serie} {nr} {datum} {text}"));
+        reader.SetCallback_SkapaTrans((kontonr, datum, belopp) => log.Add($"SkapaTrans {kontonr} {datum} {belopp}"));
+        reader.SetCallback_AdderaKst(kst => log.Add($"AdderaKst {kst}"));
+        reader.SetCallback_AdderaProj(proj => log.Add($"AdderaProj {proj}"));
+        reader.SetCallback_AdderaRadtext(radtext => log.Add($"AdderaRadtext {radtext}"));
+        reader.SetCallback_SparaTrans(datum => log.Add("SparaTrans"));
+        reader.SetCallback_SparaVer(nrmst => log.Add("SparaVer"));
+        reader.SetCallback_AdderaFilVer(filnamn => log.Add($"AdderaFilVer {filnamn}"));
+        reader.SetCallback_NyLeverantor((levnr, namn, orgnr) => log.Add($"NyLeverantor {levnr} {namn} {orgnr}"));
+        reader.SetCallback_AdderaLevref((levnr, kontonr, datum) => log.Add($"AdderaLevref {levnr} {kontonr} {datum}"));
+        reader.DoImport(file);
+        return log;
+    }
+
+    static string Changed(string name, string from, string to)
+    {
+        string path = Path.GetTempFileName();
+        File.WriteAllText(path, File.ReadAllText(Path.Combine(Samples, name)).Replace(from, to));
+        return path;
+    }
+
+    [Fact]
+    public void FullFile_GivesCompanyAccountsBalancesAndVouchersInOrder()
+    {
+        Reader reader = new Reader();
+        Assert.Equal(new[] {
+            "Foretag 1001 556677-8899", "Program Bokföring 5.1",
+            "NyttKonto 1930 Bank", "NyIb 0 1930 100.00", "NyttRes -1 1930 100.00",
+            "NyttKonto 3010 Försäljning", "NyttRes -1 3010 -800.00",
+            "SkapaVer A 1 20240115 Kontantförsäljning",
+            "SkapaTrans 1930 20240116 250.00", "SparaTrans",
+            "SkapaTrans 3010  -250.00", "AdderaKst KS1", "AdderaProj P1", "AdderaRadtext Sålda varor", "SparaTrans",
+            "AdderaFilVer " + Path.Combine(reader.GetTemporaryDirectory(), "receipt.txt"), "SparaVer" },
+            Import(reader, Path.Combine(Samples, "sie.xml")));
+    }
+
+    [Fact]
+    public void EntryFile_AlsoGivesTheSupplierAndInvoiceThatAnEntryPointsAt()
+    {
+        Reader reader = new Reader();
+        Assert.Equal(new[] {
+            "Foretag 1001 556677-8899", "Program Bokföring 5.1",
+            "NyttKonto 2440 Leverantörsskulder", "NyttKonto 6110 Kontorsmateriel",
+            "SkapaVer B 1 20240120 Faktura 4711",
+            "SkapaTrans 6110  500.00", "AdderaKst KS1", "SparaTrans",
+            "SkapaTrans 2440 20240120 -500.00", "NyLeverantor L7 Papper AB 556000-1234", "AdderaLevref L7 4711 20240228", "SparaTrans",
+            "AdderaFilVer " + Path.Combine(reader.GetTemporaryDirectory(), "invoice.txt"), "SparaVer" },
+            Import(reader, Path.Combine(Samples, "entry.xml")));
+    }
+
+    [Fact]
+    public void EmbeddedFile_IsWrittenDecodedToTheTemporaryFolder_AndMayNotLeaveIt()
+    {
+        Reader reader = new Reader();
+        Import(reader, Path.Combine(Samples, "sie.xml"));
+        Assert.Equal("Kvitto 250 kr", File.ReadAllText(Path.Combine(reader.GetTemporaryDirectory(), "receipt.txt")));
+
+        Exception e = Assert.Throws<Exception>(() => Import(new Reader(), Changed("sie.xml", "receipt.txt", "../x.txt")));
+        Assert.Equal("Bilagan har ett ogiltigt filnamn: ../x.txt", e.Message);
+    }
+
+    [Fact]
+    public void VerifySignature_ChecksASignedFile_AndPassesAnUnsignedOne()
+    {
+        XmlDocument doc = new XmlDocument { PreserveWhitespace = true };
+        doc.Load(Path.Combine(Samples, "sie.xml"));
+        using RSA key = RSA.Create();
+        SignedXml signedXml = new SignedXml(doc) { SigningKey = key };
+        Reference reference = new Reference("");
+        reference.AddTransform(new XmlDsigEnvelopedSignatureTransform());
+        signedXml.AddReference(reference);
+        signedXml.KeyInfo.AddClause(new RSAKeyValue(key));
+        signedXml.ComputeSignature();
+        doc.DocumentElement.AppendChild(doc.ImportNode(signedXml.GetXml(), true));
+        string signedFile = Path.GetTempFileName();
+        doc.Save(signedFile);
+
+        Reader reader = new Reader();
+        Assert.True(reader.VerifySignature(signedFile));
+        File.WriteAllText(signedFile, File.ReadAllText(signedFile).Replace("250.00", "260.00"));
+        Assert.False(reader.VerifySignature(signedFile));
+        Assert.True(reader.VerifySignature(Path.Combine(Samples, "sie.xml")));
+    }
+
+    [Fact]
+    public void Refuses_AFileWithNeitherRoot_AndAFullFileWithNoPrimaryFiscalYear()
+    {
+        Exception e = Assert.Throws<Exception>(() => Import(new Reader(), Changed("entry.xml", "SieEntry", "Sie4")));
+        Assert.Equal("Filen kan inte läsas in, eftersom den varken har <Sie> eller <SieEntry> som rotobjekt.", e.Message);
+
+        e = Assert.Throws<Exception>(() => Import(new Reader(), Changed("sie.xml", " primary=\"true\"", "")));
+        Assert.Equal("Filen saknar primärt räkenskapsår.", e.Message);
+    }
+}
