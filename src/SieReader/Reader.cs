@@ -1,5 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Security.Cryptography.X509Certificates;
+using System.Security.Cryptography.Xml;
 using System.Xml.Serialization;
 
 namespace SieReader
@@ -140,34 +143,36 @@ namespace SieReader
         
         public void DoImport(string filnamn)
         {
-            using (System.IO.FileStream fs = new System.IO.FileStream(filnamn, System.IO.FileMode.Open)) {
+            using (System.IO.FileStream fs = new System.IO.FileStream(filnamn, System.IO.FileMode.Open, System.IO.FileAccess.Read)) {
                 XmlSerializer serializer = new XmlSerializer(typeof(SieEntry));
+                SieEntry sieentrymodel = null;
                 try { 
-                    SieEntry sieentrymodel = (SieEntry) serializer.Deserialize(fs);
-                    if (sieentrymodel != null) {
-                        ImportSieEntry(sieentrymodel);
-                        return;
-                    }
+                    sieentrymodel = (SieEntry) serializer.Deserialize(fs);
                 } catch (InvalidOperationException)
                 {
                     
                 }
+                if (sieentrymodel != null) {
+                    ImportSieEntry(sieentrymodel);
+                    return;
+                }
             }
-            using (System.IO.FileStream fs = new System.IO.FileStream(filnamn, System.IO.FileMode.Open))
+            using (System.IO.FileStream fs = new System.IO.FileStream(filnamn, System.IO.FileMode.Open, System.IO.FileAccess.Read))
             {
                 XmlSerializer serializer = new XmlSerializer(typeof(Sie));
+                Sie siemodel;
                 try { 
-                    Sie siemodel = (Sie)serializer.Deserialize(fs);
-                    if (siemodel != null)
-                    {
-                        ImportSie(siemodel);
-                    }
-                    return;
+                    siemodel = (Sie)serializer.Deserialize(fs);
                 }
                 catch (InvalidOperationException)
                 {
                     throw new Exception("Filen kan inte läsas in, eftersom den varken har <Sie> eller <SieEntry> som rotobjekt.");
                 }
+                if (siemodel != null)
+                {
+                    ImportSie(siemodel);
+                }
+                return;
             }
         }
 
@@ -473,7 +478,7 @@ namespace SieReader
                     System.Security.Cryptography.Xml.SignedXml signedXml =
                         new System.Security.Cryptography.Xml.SignedXml(xmlDoc);
                     signedXml.LoadXml(Signature);
-                    if (!signedXml.CheckSignature())
+                    if (!signedXml.KeyInfo.OfType<KeyInfoX509Data>().SelectMany(x509data => x509data.Certificates.OfType<X509Certificate2>()).Any(certificate => signedXml.CheckSignature(certificate, false)))
                     {
                         return false;
                     }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography.Xml;
 using System.Xml;
 using SieReader;
@@ -44,6 +45,9 @@ public class ReaderTests
     public void FullFile_GivesCompanyAccountsBalancesAndVouchersInOrder()
     {
         Reader reader = new Reader();
+        string readOnlyFile = Path.GetTempFileName();
+        File.Copy(Path.Combine(Samples, "sie.xml"), readOnlyFile, true);
+        File.SetAttributes(readOnlyFile, FileAttributes.ReadOnly);
         Assert.Equal(new[] {
             "Foretag 1001 556677-8899", "Program Bokföring 5.1",
             "NyttKonto 1930 Bank", "NyIb 0 1930 100.00", "NyttRes -1 1930 100.00",
@@ -52,7 +56,7 @@ public class ReaderTests
             "SkapaTrans 1930 20240116 250.00", "SparaTrans",
             "SkapaTrans 3010  -250.00", "AdderaKst KS1", "AdderaProj P1", "AdderaRadtext Sålda varor", "SparaTrans",
             "AdderaFilVer " + Path.Combine(reader.GetTemporaryDirectory(), "receipt.txt"), "SparaVer" },
-            Import(reader, Path.Combine(Samples, "sie.xml")));
+            Import(reader, readOnlyFile));
     }
 
     [Fact]
@@ -80,27 +84,46 @@ public class ReaderTests
         Assert.Equal("Bilagan har ett ogiltigt filnamn: ../x.txt", e.Message);
     }
 
-    [Fact]
-    public void VerifySignature_ChecksASignedFile_AndPassesAnUnsignedOne()
+    static string Signed(RSA key, KeyInfoClause keyInfo)
     {
         XmlDocument doc = new XmlDocument { PreserveWhitespace = true };
         doc.Load(Path.Combine(Samples, "sie.xml"));
-        using RSA key = RSA.Create();
         SignedXml signedXml = new SignedXml(doc) { SigningKey = key };
         Reference reference = new Reference("");
         reference.AddTransform(new XmlDsigEnvelopedSignatureTransform());
         signedXml.AddReference(reference);
-        signedXml.KeyInfo.AddClause(new RSAKeyValue(key));
+        signedXml.KeyInfo.AddClause(keyInfo);
         signedXml.ComputeSignature();
         doc.DocumentElement.AppendChild(doc.ImportNode(signedXml.GetXml(), true));
         string signedFile = Path.GetTempFileName();
         doc.Save(signedFile);
+        return signedFile;
+    }
 
-        Reader reader = new Reader();
-        Assert.True(reader.VerifySignature(signedFile));
-        File.WriteAllText(signedFile, File.ReadAllText(signedFile).Replace("250.00", "260.00"));
-        Assert.False(reader.VerifySignature(signedFile));
-        Assert.True(reader.VerifySignature(Path.Combine(Samples, "sie.xml")));
+    [Fact]
+    public void VerifySignature_ChecksASignedFileAgainstATrustedCertificate_AndPassesAnUnsignedOne()
+    {
+        using RSA key = RSA.Create();
+        using X509Certificate2 certificate = new CertificateRequest("CN=SieReader test", key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1)
+            .CreateSelfSigned(DateTimeOffset.Now.AddDays(-1), DateTimeOffset.Now.AddDays(1));
+        using X509Store trusted = new X509Store(StoreName.Root, StoreLocation.CurrentUser);
+        trusted.Open(OpenFlags.ReadWrite);
+        trusted.Add(certificate);
+        try
+        {
+            Reader reader = new Reader();
+            string signedFile = Signed(key, new KeyInfoX509Data(certificate));
+            Assert.True(reader.VerifySignature(signedFile));
+            File.WriteAllText(signedFile, File.ReadAllText(signedFile).Replace("250.00", "260.00"));
+            Assert.False(reader.VerifySignature(signedFile));
+            using RSA ownKey = RSA.Create();
+            Assert.False(reader.VerifySignature(Signed(ownKey, new RSAKeyValue(ownKey))));
+            Assert.True(reader.VerifySignature(Path.Combine(Samples, "sie.xml")));
+        }
+        finally
+        {
+            trusted.Remove(certificate);
+        }
     }
 
     [Fact]
