@@ -21,7 +21,7 @@ namespace SieReader
         public delegate void DelAdderaFil(string filnamn);
         public delegate void DelAdderaFilVer(string filnamn);
         public delegate void DelAdderaKst(string kst);
-        public delegate void DelAdderaProj(string kst);
+        public delegate void DelAdderaProj(string projekt);
         public delegate void DelAdderaSpec(string specnr, string specradnr, string radtext);
         public delegate void DelNyttRes(string i, string kontonr, string balans);
         public delegate void DelNyIb(string i, string kontonr, string balans);
