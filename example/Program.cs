@@ -16,7 +16,7 @@ reader.SetCallback_SparaTrans(datum => Console.WriteLine($"SparaTrans {datum}"))
 reader.SetCallback_SparaVer(nrmst => Console.WriteLine($"SparaVer {nrmst}"));
 reader.SetCallback_AdderaFilVer(filnamn => Console.WriteLine($"AdderaFilVer {filnamn}"));
 reader.SetCallback_NyLeverantor((levnr, namn, orgnr) => Console.WriteLine($"NyLeverantor {levnr} {namn} {orgnr}"));
-reader.SetCallback_AdderaLevref((levnr, kontonr, datum) => Console.WriteLine($"AdderaLevref {levnr} {kontonr} {datum}"));
+reader.SetCallback_AdderaLevref((levnr, fakturanr, forfallodatum) => Console.WriteLine($"AdderaLevref {levnr} {fakturanr} {forfallodatum}"));
 
 try
 {

@@ -29,7 +29,7 @@ namespace SieReader
         public delegate void DelSparaTrans(string daTranDatum);
         public delegate void DelSettKontoplanstyp(string Contonr);
         public delegate void DelSettJemfbel(string flagga);
-        public delegate void DelAdderaLevref(string Leverantornr, string Kontonr, string daTranDatum);
+        public delegate void DelAdderaLevref(string Leverantornr, string Fakturanr, string Forfallodatum);
         public delegate void DelNyLeverantor(string Leverantornr, string Levnamn, string Orgnr);
         #endregion
 

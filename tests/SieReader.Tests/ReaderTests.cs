@@ -29,7 +29,7 @@ public class ReaderTests
         reader.SetCallback_SparaVer(nrmst => log.Add("SparaVer"));
         reader.SetCallback_AdderaFilVer(filnamn => log.Add($"AdderaFilVer {filnamn}"));
         reader.SetCallback_NyLeverantor((levnr, namn, orgnr) => log.Add($"NyLeverantor {levnr} {namn} {orgnr}"));
-        reader.SetCallback_AdderaLevref((levnr, kontonr, datum) => log.Add($"AdderaLevref {levnr} {kontonr} {datum}"));
+        reader.SetCallback_AdderaLevref((levnr, fakturanr, forfallodatum) => log.Add($"AdderaLevref {levnr} {fakturanr} {forfallodatum}"));
         reader.DoImport(file);
         return log;
     }
